@@ -6,12 +6,8 @@ namespace Com.Pelvitia.PC.OTP.Common.ServiceContracts
     /// <summary>
     /// One entry of an item's history as returned by GetSecretItemHistory.
     /// </summary>
-    [DataContract]
-    public class SecretItemHistory
+    public partial class SecretItemHistory
     {
-        [DataMember]
-        public SecretOperationEvents Event { get; set; }
-
         /// <summary>
         /// Names what carried out the event, kept as free text.
         /// </summary>

@@ -7,7 +7,7 @@ namespace Com.Pelvitia.PC.OTP.Common.ServiceContracts
     /// 秘匿対象操作履歴情報を表します
     /// </summary>
     [DataContract]
-    public class SecretItemHistory
+    public partial class SecretItemHistory
     {
         /// <summary>
         /// 操作日時
