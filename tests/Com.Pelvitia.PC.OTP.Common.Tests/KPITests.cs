@@ -16,8 +16,6 @@ namespace Com.Pelvitia.PC.OTP.Common.Tests
         public KPITests()
         {
             ApplicationTraceSource.Initialize(null);
-            // Records still held from an earlier test go to that test's folder before this one's is set.
-            KPIHelper.Close();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_dataHome);
         }
 
