@@ -129,8 +129,8 @@ namespace Com.Pelvitia.PC.OTP.Common
         public static void TraceEvent(uint function, TraceEventType type, string message)
         {
             // Verbose and the activity types (Start, Stop and so on) fall through to the default
-            // case and stay Error, so they are logged whenever any logging is on.
-            LogLevel logLevel = LogLevel.Error;
+            // case and stay Debug, so they are logged only when Debug logging is on.
+            LogLevel logLevel = LogLevel.Debug;
 
             switch (type)
             {

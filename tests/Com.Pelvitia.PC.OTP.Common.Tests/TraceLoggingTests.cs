@@ -59,7 +59,7 @@ namespace Com.Pelvitia.PC.OTP.Common.Tests
             string log = TodayLog("t");
             Assert.Contains("[0][Warn] w", log);
             Assert.Contains("[0][Info] i", log);
-            Assert.Contains("[0][Error] v", log);
+            Assert.Contains("[0][Debug] v", log);
             Assert.Contains("[0][Error] c" + Environment.NewLine + "\t" + nameof(MapsTraceEventTypesAndAddsCallerLine) + "(", log);
         }
 
