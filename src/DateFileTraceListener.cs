@@ -160,7 +160,7 @@ namespace Com.Pelvitia.PC.OTP.Common
                     foreach (string filePath in filePathes)
                     {
                         string fileName = Path.GetFileName(filePath);
-                        // This is a culture-sensitive ordinal check on whole names. It only
+                        // This is a culture-sensitive comparison of whole names. It only
                         // matches date order while every matched file has the same prefix and the
                         // yyyyMMdd format; any other file matching "*.log" is compared by plain
                         // text.
